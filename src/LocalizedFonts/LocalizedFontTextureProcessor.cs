@@ -55,12 +55,12 @@ namespace Microsoft.Xna.Framework.Content.Pipeline.Processors
 		public override SpriteFontContent Process(Texture2DContent input, ContentProcessorContext context)
 		{	
 			// Store the character array for later use.
-            var oldInput = input as LocalizedFontTextureContent;
-            var input2 = oldInput.mBaseContent as Texture2DContent;
-			allCharacters = oldInput.mChars;
+            var localizedInput = input as LocalizedFontTextureContent;
+            var baseContent = localizedInput.mBaseContent as Texture2DContent;
+			allCharacters = localizedInput.mChars;
 
 			// Build the content as normal, using the processor's already existing processing code.
-			SpriteFontContent output = base.Process(input2, context);
+			SpriteFontContent output = base.Process(baseContent, context);
 
 			// Set the default character in the output to whatever the user has specified.
             output.DefaultCharacter = this.DefaultCharacter;
